@@ -366,6 +366,12 @@ namespace Monajat
 		}
 		#region Main
 
+		[STAThread]
+		static void Main() 
+		{
+			Application.Run(new frmList());
+		}
+
 		public frmList()
 		{
 			this.BackColor= Color.FromArgb(255,247,227);
