@@ -478,7 +478,7 @@ namespace Monajat
 			{
 				if(this.frmDisplay == null) 
 					this.frmDisplay = new frmDisplay(this); 
-				this.frmDisplay.ShowContent(int.Parse(Items[SelectedItem+1].Tag.ToString()),"");
+				this.frmDisplay.ShowContent(int.Parse(Items[SelectedItem].Tag.ToString())+1,"");
 				this.frmDisplay.Show();
 			}
 			if(SelectedIndex==1)
@@ -517,7 +517,7 @@ namespace Monajat
 		{
 			if(this.frmDisplay == null) 
 				this.frmDisplay = new frmDisplay(this);
-			this.frmDisplay.ShowContent(int.Parse(Items[SelectedItem+1].Tag.ToString()),"");
+			this.frmDisplay.ShowContent(int.Parse(Items[SelectedItem].Tag.ToString())+1,"");
 			this.frmDisplay.Show();
 		}
 		public string  ItemName(int idx)
@@ -529,7 +529,7 @@ namespace Monajat
 		{
 			if(this.frmDisplay == null) 
 				this.frmDisplay = new frmDisplay(this);
-			this.frmDisplay.ShowContent(int.Parse(Items[SelectedItem+1].Tag.ToString()),txt);
+			this.frmDisplay.ShowContent(int.Parse(Items[SelectedItem].Tag.ToString())+1,txt);
 			this.frmDisplay.Show();
 		}
 

@@ -85,6 +85,15 @@ namespace Monajat.Tests
 		}
 
 		[Fact]
+		public void ShowOnLastTitleOpensItsOwnText()
+		{
+			Select(2);
+			Field<MenuItem>(list, "menuItem1").PerformClick();
+			Assert.Equal(list.ItemName(2), Field<Label>(Display, "lblTitle").Text);
+			Assert.Contains(Data("3.rdf"), DocumentText);
+		}
+
+		[Fact]
 		public void SearchHighlightsTheWordAndAnEmptySearchDoesNot()
 		{
 			SearchBox searchBox = Field<SearchBox>(list, "searchBox");
