@@ -20,6 +20,8 @@ namespace OpenNETCF.Windows.Forms
 		private const TextFormatFlags Flags = TextFormatFlags.WordBreak | TextFormatFlags.Right | TextFormatFlags.RightToLeft;
 		private string documentText = "";
 		private string[] paragraphs = new string[0];
+		private string[] texts = new string[0];
+		private int[] heights = new int[0];
 		private int layoutHeight = 0;
 
 		public event WebBrowserDocumentCompletedEventHandler DocumentCompleted;
@@ -31,6 +33,9 @@ namespace OpenNETCF.Windows.Forms
 			{
 				documentText = value;
 				paragraphs = Regex.Split(value, "<br>|\n", RegexOptions.IgnoreCase);
+				texts = new string[paragraphs.Length];
+				for (int i = 0; i < paragraphs.Length; i++)
+					texts[i] = Regex.Replace(paragraphs[i], "<[^>]*>", "").Trim();
 				LayoutText();
 				Invalidate();
 				if (DocumentCompleted != null)
@@ -43,21 +48,17 @@ namespace OpenNETCF.Windows.Forms
 			get { return layoutHeight; }
 		}
 
-		private static string PlainText(string paragraph)
-		{
-			return Regex.Replace(paragraph, "<[^>]*>", "").Trim();
-		}
-
-		private int ParagraphHeight(string text)
-		{
-			return text.Length == 0 ? 0 : TextRenderer.MeasureText(text, Font, new Size(Width, 0), Flags).Height;
-		}
-
+		// Measures each paragraph at the control's width, for painting and for LayoutHeight.
 		private void LayoutText()
 		{
+			heights = new int[texts.Length];
 			layoutHeight = 0;
-			foreach (string paragraph in paragraphs)
-				layoutHeight += ParagraphHeight(PlainText(paragraph));
+			for (int i = 0; i < texts.Length; i++)
+			{
+				if (texts[i].Length > 0)
+					heights[i] = TextRenderer.MeasureText(texts[i], Font, new Size(Width, 0), Flags).Height;
+				layoutHeight += heights[i];
+			}
 		}
 
 		protected override void OnResize(EventArgs e)
@@ -69,16 +70,14 @@ namespace OpenNETCF.Windows.Forms
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			int top = 0;
-			foreach (string paragraph in paragraphs)
+			for (int i = 0; i < texts.Length; i++)
 			{
-				string text = PlainText(paragraph);
-				int height = ParagraphHeight(text);
-				Match mark = Regex.Match(paragraph, "background-color: *(#[0-9A-Fa-f]{6})");
+				Match mark = Regex.Match(paragraphs[i], "background-color: *(#[0-9A-Fa-f]{6})");
 				if (mark.Success)
 					using (SolidBrush brush = new SolidBrush(ColorTranslator.FromHtml(mark.Groups[1].Value)))
-						e.Graphics.FillRectangle(brush, 0, top, Width, height);
-				TextRenderer.DrawText(e.Graphics, text, Font, new Rectangle(0, top, Width, height), ForeColor, Flags);
-				top += height;
+						e.Graphics.FillRectangle(brush, 0, top, Width, heights[i]);
+				TextRenderer.DrawText(e.Graphics, texts[i], Font, new Rectangle(0, top, Width, heights[i]), ForeColor, Flags);
+				top += heights[i];
 			}
 			base.OnPaint(e);
 		}
