@@ -42,6 +42,7 @@ namespace Monajat
 
 		private IntPtr soundHandle = IntPtr.Zero;
 		private int currentSoundLength = 0;
+		private GCHandle gchStream;
 
 
 		[DllImport("fmodce.dll", EntryPoint="FSOUND_Init", SetLastError=true, 
@@ -52,6 +53,10 @@ namespace Monajat
 		[DllImport("fmodce.dll", EntryPoint="FSOUND_Stream_GetLength", SetLastError=true, 
 				 CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
 		public static extern int fmod_GetLength(IntPtr fstream);
+
+		[DllImport("fmodce.dll", EntryPoint="FSOUND_Stream_GetLengthMs", SetLastError=true, 
+				 CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
+		public static extern int fmod_GetLengthMs(IntPtr fstream);
 
 		[DllImport("fmodce.dll", EntryPoint="FSOUND_Stream_GetPosition", SetLastError=true, 
 				 CharSet=System.Runtime.InteropServices.CharSet.Unicode)]
@@ -172,6 +177,7 @@ namespace Monajat
 	
 		private void imgClose_Click(object sender, System.EventArgs e)
 		{
+			imgStop_Click(null, null);
 			this.Hide();
 			List.Show();			
 		}
@@ -186,6 +192,7 @@ namespace Monajat
 
 		private void pictureBox1_Click(object sender, System.EventArgs e)
 		{
+			imgStop_Click(null, null);
 			this.Hide();
 			List.Show();
 		}
@@ -226,6 +233,7 @@ namespace Monajat
 
 		private void imgStop_Click(object sender, System.EventArgs e)
 		{
+			timSound.Enabled = false;
 			stop_track();
 			imgPlay.Visible = true;
 			imgStop.Visible = false;
@@ -278,10 +286,10 @@ namespace Monajat
 				}
 			}
 
-			// The interval is the stream length plus 500, so the first tick, and the end-of-track
-			// check in timer_Tick, comes about half a second after that length, read as
-			// milliseconds; a length of 2000 gives a 2500 interval.
-			timSound.Interval = currentSoundLength + 500;
+			// The interval is the stream's length in milliseconds plus 500, so the first tick, and
+			// the end-of-track check in timer_Tick, comes about half a second after the track ends;
+			// a two-second track gives a 2500 interval.
+			timSound.Interval = fmod_GetLengthMs(soundHandle) + 500;
 			timSound.Enabled = true;
 		}
 
@@ -290,10 +298,14 @@ namespace Monajat
 			// The path is passed as a null-terminated byte string in the system default code page,
 			// not as UTF-16.
 			byte[] bStr = System.Text.Encoding.Default.GetBytes(filename + '\0');
+			// The open reads the name only during its call, so the last call's array is unpinned
+			// here, and at most one stays pinned.
+			if(gchStream.IsAllocated)
+				gchStream.Free();
 			GCHandle gch = GCHandle.Alloc(bStr, GCHandleType.Pinned);
+			gchStream = gch;
 			// On runtime major version 1 the returned address is advanced 4 bytes past the pinned
-			// array's address; otherwise the pinned address is returned as is. The GCHandle is
-			// never freed, so each call leaves the byte array pinned.
+			// array's address; otherwise the pinned address is returned as is.
 			if(System.Environment.Version.Major == 1)
 				return new IntPtr(gch.AddrOfPinnedObject().ToInt32() + 4);
 			else
@@ -302,8 +314,8 @@ namespace Monajat
 
 		private void stop_track()
 		{
-			// A zero handle means nothing was opened, so no stop or close is sent; after a stop
-			// the handle keeps its old value.
+			// A zero handle means nothing was opened, so no stop or close is sent; a stop clears
+			// the handle, so a second stop sends nothing to the closed stream.
 			if(soundHandle.ToInt32() > 0)
 			{
 								
@@ -311,6 +323,7 @@ namespace Monajat
 							
 				fmod_Stop(soundHandle);
 				fmod_Close();
+				soundHandle = IntPtr.Zero;
 			}
 		}
 

@@ -1,8 +1,10 @@
 /*
  * Stand-in for FMOD's Windows CE library (fmodce.dll), which cannot be had here.
- * It has only the eight entry points that frmDisplay calls. A stream is a WAV file
+ * It has only the nine entry points that frmDisplay calls. A stream is a WAV file
  * whose header gives its length; playing runs the stream's clock, and no sound is
- * heard, since there is no sound device. Mono finds it as libfmodce.so beside the exe.
+ * heard, since there is no sound device. As in FMOD, lengths and positions count bytes
+ * of sound data; FSOUND_Stream_GetLengthMs gives the length in milliseconds. Mono finds
+ * it as libfmodce.so beside the exe.
  */
 #include <stdint.h>
 #include <stdio.h>
@@ -14,7 +16,8 @@
 typedef struct
 {
 	int used;
-	unsigned length;   /* milliseconds */
+	unsigned length;   /* bytes */
+	unsigned byte_rate;
 	unsigned start;    /* position the clock runs from */
 	int playing;
 	double played_at;  /* seconds, when the clock was started */
@@ -44,10 +47,10 @@ static stream_t *find(intptr_t handle)
 
 static unsigned position(stream_t *s)
 {
-	double ms = s->start;
+	double bytes = s->start;
 	if (s->playing)
-		ms += (now() - s->played_at) * 1000;
-	return ms < s->length ? (unsigned)ms : s->length;
+		bytes += (now() - s->played_at) * s->byte_rate;
+	return bytes < s->length ? (unsigned)bytes : s->length;
 }
 
 int FSOUND_Init(int mixrate, int maxsoftwarechannels, int flags)
@@ -104,7 +107,8 @@ intptr_t FSOUND_Stream_Open(const char *name, int mode, int offset, int length)
 		{
 			memset(&streams[slot], 0, sizeof streams[slot]);
 			streams[slot].used = 1;
-			streams[slot].length = (unsigned)((uint64_t)data_size * 1000 / byte_rate);
+			streams[slot].length = data_size;
+			streams[slot].byte_rate = byte_rate;
 			return slot + 1;
 		}
 	return 0;
@@ -114,6 +118,12 @@ int FSOUND_Stream_GetLength(intptr_t handle)
 {
 	stream_t *s = find(handle);
 	return s ? (int)s->length : 0;
+}
+
+int FSOUND_Stream_GetLengthMs(intptr_t handle)
+{
+	stream_t *s = find(handle);
+	return s ? (int)((uint64_t)s->length * 1000 / s->byte_rate) : 0;
 }
 
 unsigned FSOUND_Stream_GetPosition(intptr_t handle)

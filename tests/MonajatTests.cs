@@ -186,6 +186,15 @@ namespace Monajat.Tests
 			Assert.False(imgStop.Visible);
 			// The timer waits the track's length, one second, plus half a second.
 			Assert.InRange(watch.ElapsedMilliseconds, 1400, 2400);
+
+			// Closing the display while the track plays stops it, so the next title opens with Play.
+			Call(imgPlay, "OnClick", EventArgs.Empty);
+			Call(Field<PictureBox>(Display, "imgClose"), "OnClick", EventArgs.Empty);
+			Select(1);
+			StartMenu(0);
+			Assert.True(imgPlay.Visible);
+			Assert.False(imgStop.Visible);
+			Assert.False(Field<Timer>(Display, "timSound").Enabled);
 		}
 	}
 }
