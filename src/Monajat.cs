@@ -254,16 +254,16 @@ namespace Monajat
 				IntPtr m_stream;
 				m_stream = fmod_getStream(currentSoundTrack);
 				int FSOUND_NORMAL = 0x130;
-				int FSOUND_NORMAL2 = 0;
+				int length = 0;
 				int offset = 0;
-				soundHandle = fmod_Open(m_stream, FSOUND_NORMAL, offset, FSOUND_NORMAL2);
+				soundHandle = fmod_Open(m_stream, FSOUND_NORMAL, offset, length);
 				if(soundHandle == IntPtr.Zero)
 				{
 					// On a null handle the open is retried once with a backslash appended to the
 					// path; the retried result is not checked before GetLength and Play.
 					currentSoundTrack += "\\";
 					m_stream = fmod_getStream(currentSoundTrack);
-					soundHandle = fmod_Open(m_stream, FSOUND_NORMAL, offset, FSOUND_NORMAL2);
+					soundHandle = fmod_Open(m_stream, FSOUND_NORMAL, offset, length);
 				}
 
 				currentSoundLength = fmod_GetLength(soundHandle);
@@ -273,16 +273,14 @@ namespace Monajat
 				if(isOnPause)
 				{
 					fmod_SetPosition(soundHandle, uPausePosition);
-					int channelToPlay1 = 0;
-					fmod_Play(channelToPlay1, soundHandle);
+					fmod_Play(0, soundHandle);
 
 					isOnPause = false;
 
 				}
 				else
 				{
-					int channelToPlay0 = 0;
-					fmod_Play(channelToPlay0, soundHandle);
+					fmod_Play(0, soundHandle);
 				}
 			}
 
