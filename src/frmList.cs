@@ -23,15 +23,10 @@ namespace Monajat
 		{
 			string s="";
 			string line="";
-			StreamReader sr = File.OpenText(AppDir + "\\Data\\Fehrest.rdf"); // Open the file.            
-			try 
+			using (StreamReader sr = File.OpenText(AppDir + "\\Data\\Fehrest.rdf")) // Open the file.
 			{
 				s = sr.ReadToEnd();
 				sr.Close();
-			}
-			finally 
-			{
-				if (sr != null) ((IDisposable)sr).Dispose();
 			}
 			// Splitting on '\n' alone leaves any '\r' at the end of each entry, and a trailing
 			// newline yields an empty final entry that still gets a row.
