@@ -78,11 +78,7 @@ namespace Monajat
 			this.Items[this.SelectedItem].Focus();
 
 		}
-		#region boilerplate    
-
 		int LabelHeigth=0; 
-
-		#endregion
 		private System.Windows.Forms.Panel pnlMain;
 		private System.Windows.Forms.Panel pnlTop;
 		private System.Windows.Forms.PictureBox imgTR;
